@@ -1,0 +1,12 @@
+using System.CodeDom.Compiler;
+using System.Windows;
+
+namespace AnalyzerSDCardDataViewer
+{
+    /// <summary>
+    /// Interaction logic for App.xaml
+    /// </summary>
+    public partial class App : Application
+    {
+    }
+}
