@@ -22,6 +22,12 @@ namespace AnalyzerSDCardDataViewer
 
         private void webView_CoreWebView2InitializationCompleted(object sender, CoreWebView2InitializationCompletedEventArgs e)
         {
+            if (!e.IsSuccess)
+            {
+                MessageBox.Show(e.InitializationException.Message);
+                return;
+            }
+
             this.webView.CoreWebView2.Settings.AreBrowserAcceleratorKeysEnabled = false;
             this.webView.CoreWebView2.Settings.AreDefaultContextMenusEnabled = false;
 
